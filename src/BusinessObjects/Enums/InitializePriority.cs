@@ -1,0 +1,7 @@
+namespace Platezhka.BusinessObjects.Enums
+{
+    public enum InitializePriority
+    {
+        AfterStartTasks
+    }
+}

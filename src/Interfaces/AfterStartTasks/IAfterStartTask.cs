@@ -1,0 +1,8 @@
+namespace Interfaces.AfterStartTasks
+{
+    public interface IAfterStartTask
+    {
+        void Run();
+        void Stop();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Interfaces.NewFolder1
+{
+    public interface IAfterStartTasks
+    {
+        bool Initialize();
+        void Uninitialize();
+    }
+}

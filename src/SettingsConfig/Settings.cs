@@ -1,0 +1,9 @@
+using SettingsConfig.Sections;
+
+namespace SettingsConfig
+{
+    public class Settings
+    {
+        public UISettings UISettings { get; set; }
+    }
+}
