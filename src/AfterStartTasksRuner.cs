@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using Interfaces.AfterStartTasks;
 using Platezhka.BusinessObjects.Enums;
-using Interfaces.NewFolder1;
 using log4net;
 using Utilities;
 

@@ -1,6 +1,6 @@
 using System;
 using AfterStartTasks.Tasks;
-using Interfaces.NewFolder1;
+using Interfaces.AfterStartTasks;
 using log4net.Config;
 using SettingsConfig;
 using Utilities;

@@ -1,4 +1,4 @@
-namespace Interfaces.NewFolder1
+namespace Interfaces.AfterStartTasks
 {
     public interface IAfterStartTasks
     {
